@@ -288,14 +288,14 @@ namespace Advanced_NES_ROM_Utility
                         }
                     case ".ups":
                         {
-                            // UPS and BPS receive the CRC32 of the current ROM, while the other
-                            // formats do not.
-                            patchedData = UPSPatch.Apply(patchedData, _ROM.CRC32, OFD.FileName);
+                            // UPS and BPS receive the CRC32 of the whole file being patched,
+                            // header included, while the other formats do not.
+                            patchedData = UPSPatch.Apply(patchedData, BitConverter.ToString(new CRC32().ComputeHash(patchedData)).Replace("-", string.Empty), OFD.FileName);
                             break;
                         }
                     case ".bps":
                         {
-                            patchedData = BPSPatch.Apply(patchedData, _ROM.CRC32, OFD.FileName);
+                            patchedData = BPSPatch.Apply(patchedData, BitConverter.ToString(new CRC32().ComputeHash(patchedData)).Replace("-", string.Empty), OFD.FileName);
                             break;
                         }
                     case ".bdf":
