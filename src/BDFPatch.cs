@@ -111,12 +111,7 @@ namespace Advanced_NES_ROM_Utility
 
                         newPosition += copyLength;
 
-                        // move the old ROM position, a seek this far must be damage
-                        if (seekLength > int.MaxValue || seekLength < -int.MaxValue)
-                        {
-                            return null;
-                        }
-
+                        // move the old ROM position
                         oldPosition += seekLength;
                     }
 

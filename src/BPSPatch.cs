@@ -99,26 +99,13 @@ namespace Advanced_NES_ROM_Utility
                 {
                     ulong data = GetVWI(bpsPatch, ref offsetPatch, actionsEnd);
                     int command = (int)(data & 3);
-                    ulong lengthData = (data >> 2) + 1;
-
-                    // no action can write past the end of the target ROM
-                    if (lengthData > (ulong)(patchedROM.Length - outputOffset))
-                    {
-                        return null;
-                    }
-
-                    int length = (int)lengthData;
+                    int length = (int)(data >> 2) + 1;
 
                     switch (command)
                     {
                         case SourceRead:
                             {
                                 // copy the source ROM bytes at the same offset as the output
-                                if (outputOffset + length > sourceROM.Length)
-                                {
-                                    return null;
-                                }
-
                                 Array.Copy(sourceROM, outputOffset, patchedROM, outputOffset, length);
                                 outputOffset += length;
                                 break;
@@ -140,12 +127,6 @@ namespace Advanced_NES_ROM_Utility
                             {
                                 // copy source ROM bytes from a position relative to the last source copy
                                 sourceRelativeOffset += GetRelativeOffset(bpsPatch, ref offsetPatch, actionsEnd);
-
-                                if (sourceRelativeOffset < 0 || sourceRelativeOffset + length > sourceROM.Length)
-                                {
-                                    return null;
-                                }
-
                                 Array.Copy(sourceROM, sourceRelativeOffset, patchedROM, outputOffset, length);
                                 sourceRelativeOffset += length;
                                 outputOffset += length;
@@ -155,12 +136,6 @@ namespace Advanced_NES_ROM_Utility
                             {
                                 // copy already written target bytes from a position relative to the last target copy
                                 targetRelativeOffset += GetRelativeOffset(bpsPatch, ref offsetPatch, actionsEnd);
-
-                                if (targetRelativeOffset < 0 || targetRelativeOffset >= outputOffset)
-                                {
-                                    return null;
-                                }
-
                                 // copy byte by byte, as the copy may overlap the bytes it writes
                                 for (int i = 0; i < length; i++)
                                 {
@@ -215,11 +190,6 @@ namespace Advanced_NES_ROM_Utility
             ulong data = GetVWI(byteArrayBPSPatch, ref offsetBPSPatch, endBPSPatch);
 
             // the sign is in bit 0, the magnitude in the bits above it
-            if ((data >> 1) > int.MaxValue)
-            {
-                throw new InvalidDataException();
-            }
-
             long offset = (long)(data >> 1);
 
             return (data & 1) != 0 ? -offset : offset;
@@ -246,12 +216,6 @@ namespace Advanced_NES_ROM_Utility
                 if ((x & 0x80) != 0)
                 {
                     break;
-                }
-
-                // a number this long cannot be valid
-                if (shift >= (1UL << 56))
-                {
-                    throw new InvalidDataException();
                 }
 
                 shift <<= 7;
