@@ -59,6 +59,7 @@ namespace Advanced_NES_ROM_Utility
                 else
                 {
                     ResetLabelsAndButtons();
+                    CRC32SavedFile = null;
                     MessageBox.Show("No valid header found!" + "\n\n" + "Only use headered ROM files.");
                 }
             }
@@ -73,8 +74,8 @@ namespace Advanced_NES_ROM_Utility
         private void SetLabelsAndButtons()
         {
             // Resetting first means fields that this header format lacks show "No information"
-            // instead of values from a previously loaded ROM. It also disables the fix-checksum
-            // button again.
+            // instead of values from a previously loaded ROM. It also disables the action buttons
+            // again.
             ResetLabelsAndButtons();
             textBoxROMPath.Text = _ROM.FilePath;
             labelROMNameTitle.Text = Path.GetFileNameWithoutExtension(_ROM.FilePath);
@@ -214,6 +215,12 @@ namespace Advanced_NES_ROM_Utility
             labelCRC32Sum.Text = "No info";
 
             buttonFixChecksum.Enabled = false;
+            buttonSaveROM.Enabled = false;
+            buttonSaveAs.Enabled = false;
+            buttonSplitROM.Enabled = false;
+            buttonSplitParts.Enabled = false;
+            buttonApplyPatch.Enabled = false;
+            buttonExpandROMs.Enabled = false;
         }
         #endregion
 
@@ -279,7 +286,7 @@ namespace Advanced_NES_ROM_Utility
                 byte[] patchedData = new byte[_ROM.SourceROM.Length];
                 Buffer.BlockCopy(_ROM.SourceROM, 0, patchedData, 0, _ROM.SourceROM.Length);
 
-                switch (Path.GetExtension(OFD.FileName))
+                switch (Path.GetExtension(OFD.FileName).ToLowerInvariant())
                 {
                     case ".ips":
                         {
@@ -412,7 +419,7 @@ namespace Advanced_NES_ROM_Utility
         {
             SaveFileDialog SFD = new SaveFileDialog
             {
-                InitialDirectory = Path.GetFullPath(Path.GetFullPath(_ROM.FilePath)),
+                InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(_ROM.FilePath)),
                 FileName = Path.GetFileName(_ROM.FilePath),
                 DefaultExt = Path.GetExtension(_ROM.FilePath),
                 Filter = "NES/FC ROMs (*.nes)|*.nes|All Files (*.*)|*.*"

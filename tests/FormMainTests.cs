@@ -48,6 +48,20 @@ namespace Advanced_NES_ROM_Utility.Tests
         }
 
         [Fact]
+        public void SelectingAHeaderlessFileAfterAROMDisablesTheROMButtons()
+        {
+            FormMain form = new FormMain();
+            string[] buttons = { "buttonSaveROM", "buttonSaveAs", "buttonSplitROM", "buttonSplitParts", "buttonApplyPatch" };
+
+            Assert.Equal(1, TestHelper.Click(form, "buttonSelectROM_Click", helper.Write("game.nes", TestHelper.ROM(TestHelper.Header(2, 1), 32768, 8192))));
+            Assert.All(buttons, button => Assert.True(((Button)TestHelper.Get(form, button)).Enabled));
+
+            // the file dialog, then "No valid header found!"
+            Assert.Equal(2, TestHelper.Click(form, "buttonSelectROM_Click", helper.Write("plain.bin", new byte[40960])));
+            Assert.All(buttons, button => Assert.False(((Button)TestHelper.Get(form, button)).Enabled));
+        }
+
+        [Fact]
         public void SplitIntoSingleROMsWritesEachPresentPart()
         {
             // trainer and PlayChoice-10 parts around 32 kB PRG and 8 kB CHR

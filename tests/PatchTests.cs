@@ -195,6 +195,16 @@ namespace Advanced_NES_ROM_Utility.Tests
         }
 
         [Fact]
+        public void ApplyPatchTakesAnUpperCaseExtension()
+        {
+            FormMain form = TestHelper.Load(helper.Write("game.nes", source));
+
+            Assert.Equal(2, TestHelper.Click(form, "buttonApplyPatch_Click", helper.Write("PATCH.UPS", UPS(source, target))));
+
+            Assert.Equal(target, ((NESROM)TestHelper.Get(form, "_ROM")).SourceROM);
+        }
+
+        [Fact]
         public void PatchesForAnotherROMOrDamagedAreRefused()
         {
             byte[] other = (byte[])source.Clone();

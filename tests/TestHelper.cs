@@ -86,9 +86,10 @@ namespace Advanced_NES_ROM_Utility.Tests
 
         /// <summary>
         /// Runs the action while a timer closes every dialog that it opens (a closed MessageBox
-        /// answers Cancel) and returns how many were closed.
+        /// answers Cancel), or answers an open file dialog with the given file, and returns how
+        /// many dialogs it met.
         /// </summary>
-        public static int CloseDialogs(Action action)
+        public static int CloseDialogs(Action action, string openFile = null)
         {
             int closed = 0;
             using (Timer timer = new Timer { Interval = 100 })
@@ -97,7 +98,16 @@ namespace Advanced_NES_ROM_Utility.Tests
                 {
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        dialog.Close();
+                        ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (openFile != null && fileName != null)
+                        {
+                            fileName.Text = openFile;
+                            dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
+                        else
+                        {
+                            dialog.Close();
+                        }
                         closed++;
                     }
                 };
@@ -108,11 +118,12 @@ namespace Advanced_NES_ROM_Utility.Tests
         }
 
         /// <summary>
-        /// Calls a private button handler of a form, closing the dialogs it opens.
+        /// Calls a private button handler of a form, closing the dialogs it opens or answering its
+        /// open file dialog.
         /// </summary>
-        public static int Click(Form form, string handler)
+        public static int Click(Form form, string handler, string openFile = null)
         {
-            return CloseDialogs(() => Call(form, handler, form, EventArgs.Empty));
+            return CloseDialogs(() => Call(form, handler, form, EventArgs.Empty), openFile);
         }
     }
 }
